@@ -1051,6 +1051,8 @@ namespace EKPlan5
 		}
 		private void fillLadenElements()
 		{
+			// refilled store boxes have no selection, so no store is current any more
+			Kaufding.AktuellerLaden=null;
 			m_Laden.fillComboBox(this.cbKLaden);
 			m_Laden.fillComboBox(this.cbLEdit);
 		}
@@ -1086,10 +1088,10 @@ namespace EKPlan5
 
 		protected override void OnLoad(EventArgs e)
 		{
-			// CodeBase gives the path of the running program, so data files are read from the
-			// program's own folder; the preset path only applies until this runs.
+			// CodeBase is a URI (file:///...) of the running program, so its local path gives the
+			// program's own folder for the data files; the preset path only applies until this runs.
 			Assembly myAsm = Assembly.GetExecutingAssembly();
-			string myPath = myAsm.GetName().CodeBase;
+			string myPath = new Uri(myAsm.GetName().CodeBase).LocalPath;
 			this.m_ownpath = Path.GetDirectoryName(myPath);
 
 			// Dateien lesen
