@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 using static EKPlan5.Tests.Hilfe;
@@ -68,7 +69,7 @@ namespace EKPlan5.Tests
 		[Fact]
 		public void GruppeEntfernenMarkiertIhreWarenUndRueckt()
 		{
-			start().Dispose();
+			File.Delete(Path.Combine(Ordner,"Waren.txt"));
 			WarenListe waren=new WarenListe(Ordner);
 			waren.addItem(new Ware("Apfel",0));
 			waren.addItem(new Ware("Brot",1));
