@@ -1019,7 +1019,7 @@ namespace EKPlan5
 			// selektierte Gruppe entfernen
 			if (this.lbG.SelectedIndex < 0)
 				return;
-			// Group indices are held by goods; markAndMove must run before the group is removed,
+			// Group indices are held by goods and stores; they must be moved before the group is removed,
 			// while the index still names the group being deleted.
 			int cGruppe=m_Waren.countGruppe(this.lbG.SelectedIndex);
 			if (cGruppe > 0)
@@ -1028,8 +1028,11 @@ namespace EKPlan5
 					return;
 			}
 			m_Waren.markAndMove(this.lbG.SelectedIndex);
+			m_Laden.removeGruppe(this.lbG.SelectedIndex);
 			m_Gruppen.removeOne(this.lbG.SelectedIndex);
 			this.fillGruppeElements();
+			this.fillWareElements();
+			this.fillLadenElements();
 		}
 
 		private void butLEntfernen_Click(object sender, System.EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace EKPlan5
@@ -35,6 +36,11 @@ namespace EKPlan5
 		{
 			// Gruppen, die es nicht mehr gibt, fallen heraus
 			m_Gruppen.RemoveAll(g => g >= Parent.AlleGruppen.length());
+		}
+		public void removeGruppe(int gruppe)
+		{
+			// Gruppe wird entfernt: sie fällt heraus, spätere Gruppen rücken eine vor
+			m_Gruppen=m_Gruppen.Where(g => g!=gruppe).Select(g => g > gruppe ? g-1 : g).ToList();
 		}
 		public void fillListBoxes(ListBox sortiert,ListBox alle)
 		{

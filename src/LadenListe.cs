@@ -27,5 +27,10 @@ namespace EKPlan5
 			foreach (Laden laden in m_Liste)
 				laden.validate();
 		}
+		public void removeGruppe(int gruppe)
+		{
+			foreach (Laden laden in m_Liste)
+				laden.removeGruppe(gruppe);
+		}
 	}
 }

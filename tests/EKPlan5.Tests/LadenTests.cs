@@ -61,15 +61,17 @@ namespace EKPlan5.Tests
 		{
 			using (Einkaufsplan form=start())
 			{
-				gruppen(form,"A","B","C");
-				laden(form,"Markt",2,0);
-				select(form,"lbG",2);
+				gruppen(form,"A","B","C","D");
+				laden(form,"Markt",3,1,0);
+				select(form,"lbG",1);
 				click(form,"butGEntfernen");
+				select(form,"cbLEdit",0);
+				Assert.Equal(new[]{"D","A"},items(form,"lbLSortiert"));
 				select(form,"lbG",1);
 				find<TextBox>(form,"tbG").Text="Brot";
 				click(form,"butGChange");
 				click(form,"butLSave");
-				Assert.Equal("Markt\t0\n",datei("Laden.txt"));
+				Assert.Equal("Markt\t2\t0\n",datei("Laden.txt"));
 			}
 		}
 	}
