@@ -183,7 +183,7 @@ namespace EKPlan5
 			// menuItem3
 			// 
 			this.menuItem3.Text = "Beenden";
-			this.menuItem3.Click += new System.EventHandler(this.menuItem1_Click);
+			this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
 			// 
 			// tabAll
 			// 
@@ -1043,7 +1043,7 @@ namespace EKPlan5
 			this.fillLadenElements();
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void menuItem3_Click(object sender, System.EventArgs e)
 		{
 			// Programm beenden
 			m_Gruppen.save();
