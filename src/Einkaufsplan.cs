@@ -741,7 +741,7 @@ namespace EKPlan5
 			// Anzahl, Einheit and Was are indices and counts held by the item; Einheit and Was
 			// index straight into cbPEinheit and cbPWare, so those boxes must hold units and goods
 			// in the same order as the stored lists.
-			this.numPAnzahl.Value=(decimal)kauf.Anzahl;
+			this.numPAnzahl.Value=kauf.Anzahl;
 			this.cbPEinheit.SelectedIndex=kauf.Einheit;
 			this.cbPGekauft.Checked=kauf.gekauft;
 			this.cbPWare.SelectedIndex=kauf.Was;
